@@ -1,0 +1,11 @@
+using System;
+
+namespace Pegasus.Scheduler
+{
+  [Serializable]
+  public class SimpleMessage
+  {
+    public bool Success { get; set; }
+    public string MessageText { get; set; }
+  }
+}
