@@ -21,7 +21,7 @@ namespace Pegasus.Scheduler.Example
 
       foreach (var item in parameters.NamedStrings)
       {
-        Console.WriteLine($"{item.ItemName} = {parameters[item.ItemName]}");
+        Console.WriteLine($"{item.ItemName} = {item.ItemValue}");
       }
       Console.WriteLine($"Count = {parameters.Count}");
 
